@@ -1,7 +1,7 @@
 #!/bin/bash
 # Builds both programs, then runs them in a scratch folder as a user would.
 root=$(cd "$(dirname "$0")" && pwd)
-for p in 001_part/src/printmeikai1 002_printmeikai2/src/printselect/printmeikai2/printmeikai2; do
+for p in printmeikai1/printmeikai1 printmeikai2/printmeikai2; do
   dotnet build -v q "$root/$p.csproj" -o "$root/out/${p##*/}" || exit 1
 done
 pass=0 fail=0
