@@ -16,8 +16,8 @@ namespace printmeikai1
             {
                 if ((string)printer["Name"] == printerName)
                 {
-                    ManagementBaseObject inParams = printer.InvokeMethod("SetDefaultPrinter", null, null);
-                    if ((uint)inParams["returnValue"] != 0)
+                    ManagementBaseObject outParams = printer.InvokeMethod("SetDefaultPrinter", null, null);
+                    if ((uint)outParams["returnValue"] != 0)
                     {
                         throw new Exception("失敗しました。");
                     }

@@ -12,14 +12,14 @@ namespace printmeikai2
 
             string line = sr.ReadLine();
 
-            string str = line.Replace(System.Environment.NewLine, "");
+            string printerName = line.Replace(System.Environment.NewLine, "");
 
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_Printer");
             ManagementObjectCollection collection = searcher.Get();
 
             foreach (ManagementObject printer in collection)
             {
-                if ((string)printer["Name"] == str)
+                if ((string)printer["Name"] == printerName)
                 {
                     ManagementBaseObject returnBase = printer.InvokeMethod("SetDefaultPrinter", null, null);
                     if ((uint)returnBase["returnValue"] != 0)
